@@ -1,0 +1,74 @@
+using UnityEngine;
+
+public class inGameMenuManager : MonoBehaviour {
+	public Texture2D firstLevel;
+	public GUITexture finishedLevel;
+	public GUITexture failedLevel;
+
+	void Start () {
+		if (Application.loadedLevel == 20){
+			((GUITexture)(GameObject.Find("nextLevel").GetComponent(typeof(GUITexture)))).texture = firstLevel;
+		}
+		if (GameObject.Find ("MobileControlsManager")) {
+			foreach(Transform cVar in GameObject.Find("MobileControlsManager").transform){
+				Debug.Log("here4");
+				Destroy(cVar.gameObject);
+			}
+			Destroy(GameObject.Find("MobileControlsManager"));
+		}
+		foreach(Transform cVar in transform){
+			int height = Screen.height * 768 / 768;
+			Rect tempRect = ((GUITexture)(cVar.gameObject.GetComponent(typeof(GUITexture)))).pixelInset;
+			Rect newRect = tempRect;
+			float newValue = height;
+			tempRect.height = newValue;
+			newRect = tempRect;
+			((GUITexture)(cVar.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = newRect;
+			int width = Screen.width * 1024 / 1024;
+			Rect tempRect_1 = ((GUITexture)(cVar.gameObject.GetComponent(typeof(GUITexture)))).pixelInset;
+			Rect newRect_1 = tempRect_1;
+			float newValue_1 = width;
+			tempRect_1.width = newValue_1;
+			newRect_1 = tempRect_1;
+			((GUITexture)(cVar.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = newRect_1;
+		}
+	}
+	
+	void Update () {
+		if (Input.touchCount > 0) {
+			Touch aTouch = Input.touches[0];
+			if (aTouch.phase == TouchPhase.Began) {
+				if((aTouch.position.x<=Screen.width/2)&&(aTouch.position.y<=Screen.height/2-Screen.height/12)){
+					if (Application.loadedLevel!=20){
+			   		 Application.LoadLevel(Application.loadedLevel+1);}
+					else{
+						Application.LoadLevel(1);	
+					}
+				}
+				if((aTouch.position.x>=Screen.width/2)&&(aTouch.position.y<=Screen.height/2-Screen.height/12)){
+					Application.LoadLevel(21);
+				}
+			}
+		}
+		if (Input.GetMouseButtonDown(0)){
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			RaycastHit hit = new RaycastHit();
+			if (Physics.Raycast(ray,out hit)){
+				if((Input.mousePosition.x<=Screen.width/2)&&(Input.mousePosition.y<=Screen.height/2-Screen.height/12)){
+					if (Application.loadedLevel!=20){
+			   		 Application.LoadLevel(Application.loadedLevel+1);}
+					else{
+						Application.LoadLevel(1);	
+					}
+				}
+				if((Input.mousePosition.x>=Screen.width/2)&&(Input.mousePosition.y<=Screen.height/2-Screen.height/12)){
+					Application.LoadLevel(21);
+				}
+
+			}
+		}
+	
+		
+		
+	}
+}
