@@ -271,15 +271,11 @@ public class mobileControls : MonoBehaviour {
 
 		
 	void Update () {
-	int i = 0;
-	Touch[] touches = Input.touches;
-	while(i<touches.Length){
-		Touch ua = touches[i];
-		if(ua.phase == TouchPhase.Began || ua.phase == TouchPhase.Stationary){
-			if(((GUIElement)(GUITexture)  undo.GetComponent(typeof(GUITexture))).HitTest(ua.position)) Application.LoadLevel(Application.loadedLevel);
-			if(((GUIElement)(GUITexture)  exit.GetComponent(typeof(GUITexture))).HitTest(ua.position))Application.LoadLevel(0); 
+	foreach(Touch touch in Input.touches){
+		if(touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Stationary){
+			if(((GUITexture)(undo.GetComponent(typeof(GUITexture)))).HitTest(touch.position)) Application.LoadLevel(Application.loadedLevel);
+			if(((GUITexture)(exit.GetComponent(typeof(GUITexture)))).HitTest(touch.position))Application.LoadLevel(0); 
 			}
-			i++;
 	}
 	}
 }
