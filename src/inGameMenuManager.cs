@@ -10,27 +10,27 @@ public class inGameMenuManager : MonoBehaviour {
 			((GUITexture)(GameObject.Find("nextLevel").GetComponent(typeof(GUITexture)))).texture = firstLevel;
 		}
 		if (GameObject.Find ("MobileControlsManager")) {
-			foreach(Transform cVar in GameObject.Find("MobileControlsManager").transform){
+			foreach(Transform child in GameObject.Find("MobileControlsManager").transform){
 				Debug.Log("here4");
-				Destroy(cVar.gameObject);
+				Destroy(child.gameObject);
 			}
 			Destroy(GameObject.Find("MobileControlsManager"));
 		}
-		foreach(Transform cVar in transform){
+		foreach(Transform child in transform){
 			int height = Screen.height * 768 / 768;
-			Rect tempRect = ((GUITexture)(cVar.gameObject.GetComponent(typeof(GUITexture)))).pixelInset;
+			Rect tempRect = ((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset;
 			Rect newRect = tempRect;
 			float newValue = height;
 			tempRect.height = newValue;
 			newRect = tempRect;
-			((GUITexture)(cVar.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = newRect;
+			((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = newRect;
 			int width = Screen.width * 1024 / 1024;
-			Rect tempRect_1 = ((GUITexture)(cVar.gameObject.GetComponent(typeof(GUITexture)))).pixelInset;
+			Rect tempRect_1 = ((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset;
 			Rect newRect_1 = tempRect_1;
 			float newValue_1 = width;
 			tempRect_1.width = newValue_1;
 			newRect_1 = tempRect_1;
-			((GUITexture)(cVar.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = newRect_1;
+			((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = newRect_1;
 		}
 	}
 	

@@ -42,8 +42,8 @@ public class mobileControls : MonoBehaviour {
 	int ratioUndoXPos;
 	void Start () {
 		if(((Motorcycle_ControllerJS)(GameObject.Find("Motorcycle").GetComponent(typeof(Motorcycle_ControllerJS)))).forMobile==false){
-			foreach(Transform cVar in transform){
-				Destroy(cVar.gameObject);
+			foreach(Transform child in transform){
+				Destroy(child.gameObject);
 			}
 			Destroy(this.gameObject);
 		}
