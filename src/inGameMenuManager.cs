@@ -17,20 +17,10 @@ public class inGameMenuManager : MonoBehaviour {
 			Destroy(GameObject.Find("MobileControlsManager"));
 		}
 		foreach(Transform child in transform){
-			int height = Screen.height * 768 / 768;
 			Rect tempRect = ((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset;
-			Rect newRect = tempRect;
-			float newValue = height;
-			tempRect.height = newValue;
-			newRect = tempRect;
-			((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = newRect;
-			int width = Screen.width * 1024 / 1024;
-			Rect tempRect_1 = ((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset;
-			Rect newRect_1 = tempRect_1;
-			float newValue_1 = width;
-			tempRect_1.width = newValue_1;
-			newRect_1 = tempRect_1;
-			((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = newRect_1;
+			tempRect.height = Screen.height;
+			tempRect.width = Screen.width;
+			((GUITexture)(child.gameObject.GetComponent(typeof(GUITexture)))).pixelInset = tempRect;
 		}
 	}
 	
