@@ -228,7 +228,7 @@ public class mobileControls : MonoBehaviour {
 			tempRect_21.width = newValue_21;
 			newRect_21 = tempRect_21;
 			((GUITexture)(undo.GetComponent(typeof(GUITexture)))).pixelInset = newRect_21;
-			ratioUndoYPos = (int)(Screen.height*(standardUndoYPos)/768);
+			ratioUndoYPos = (int)(Screen.height*standardUndoYPos/768);
 			ratioUndoXPos = (int)(Screen.width*standardUndoXPos/1024);
 			int x_5 = ratioUndoXPos;
 			Rect tempRect_22 = ((GUITexture)(undo.GetComponent(typeof(GUITexture)))).pixelInset;
