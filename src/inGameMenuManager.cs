@@ -42,7 +42,7 @@ public class inGameMenuManager : MonoBehaviour {
 		}
 		if (Input.GetMouseButtonDown(0)){
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			RaycastHit hit = new RaycastHit();
+			RaycastHit hit;
 			if (Physics.Raycast(ray,out hit)){
 				if((Input.mousePosition.x<=Screen.width/2)&&(Input.mousePosition.y<=Screen.height/2-Screen.height/12)){
 					if (Application.loadedLevel!=20){
